@@ -457,7 +457,7 @@ namespace demo_information_1553_CS
 
                 // Process.Start on a file path opens it with the application associated with .txt
                 // files.
-                System.Diagnostics.Process.Start(full_filename);
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(full_filename) { UseShellExecute = true });
             }
         }
     }

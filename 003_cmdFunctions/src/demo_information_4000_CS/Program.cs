@@ -343,7 +343,7 @@ namespace demo_information_4000_CS
                 // Closing first flushes the buffered text. Process.Start then opens the file with
                 // the program associated with .txt.
                 Sw.Close();
-                System.Diagnostics.Process.Start(filename);
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(filename) { UseShellExecute = true });
 
             }
 

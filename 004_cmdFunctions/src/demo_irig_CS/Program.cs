@@ -37,7 +37,7 @@ namespace demo_irig_CS
 		uint[] SBShours     = new uint[1];
 		uint[] SBSmin        = new uint[1];
 		uint[] SBSsec        = new uint[1];
-		calvivan.t_IrigTime mIrigTime = new t_IrigTime();
+		calvivan.t_IrigOnModuleTime mIrigTime = new t_IrigOnModuleTime();
 
 		// this is for command line
 		String device_num = "device_number";
