@@ -23,6 +23,9 @@ namespace DemoSuite.Tests
         /// <summary>The folder whose subfolder "work" the program runs in.</summary>
         public string Folder { get; } = Directory.CreateTempSubdirectory("demo-").FullName;
 
+        /// <summary>The Px stand-in's card file: programs given the same one share one bus.</summary>
+        public string BusFile { get; }
+
         private static string FindRoot()
         {
             DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
@@ -46,7 +49,8 @@ namespace DemoSuite.Tests
             start.RedirectStandardInput = true;
             start.RedirectStandardOutput = true;
             start.RedirectStandardError = true;
-            start.Environment["LORMENIX_BUS_FILE"] = busFile ?? Path.Combine(Folder, "card.bus");
+            BusFile = busFile ?? Path.Combine(Folder, "card.bus");
+            start.Environment["LORMENIX_BUS_FILE"] = BusFile;
             process.StartInfo = start;
             process.OutputDataReceived += (sender, e) => { lock (output) output.AppendLine(e.Data); };
             process.ErrorDataReceived += (sender, e) => { lock (output) output.AppendLine(e.Data); };
