@@ -24,7 +24,9 @@ namespace DemoSuite.Tests
         {
             using Demo demo = new Demo("003_cmdFunctions", "demo_information_4000_CS", "7");
             demo.Finish();
-            Assert.DoesNotContain("Board Type", demo.Report("The output filename is: "));
+            string report = demo.Report("The output filename is: ");
+            Assert.Contains("Device number is: 7", report);
+            Assert.DoesNotContain("Board Type is:", report);
         }
 
         [Fact]

@@ -40,6 +40,16 @@ namespace DemoSuite.Tests
         }
 
         [Fact]
+        public void Information1553_KeepsTheHeaderForAnotherDevice()
+        {
+            using Demo demo = new Demo("002_cmdFunctions", "demo_information_1553_CS", "7");
+            demo.Finish();
+            string report = demo.Report("The filename is: ");
+            Assert.Contains("--  Board Level Status Information --", report);
+            Assert.DoesNotContain("Board Type is:", report);
+        }
+
+        [Fact]
         public void Irig_PrintsTheTimeOfTheMachinesUtcClock()
         {
             using Demo demo = new Demo("004_cmdFunctions", "demo_irig_CS", "25", terminal: true);

@@ -317,12 +317,15 @@ namespace cmdFunctions
             month1 = monTOInt((mon1.ToCharArray()));
             month2 = monTOInt((mon2.ToCharArray()));
 
-            // Fields are checked in the order month, day, hour, minute, year. It returns 0 at the
-            // first field where date1 is smaller. If no field is smaller, including when the dates
-            // are equal, the result is 1.
+            // Fields are checked in the order month, day, hour, minute, year. The first field that
+            // differs decides: 0 where date1 is smaller, 1 where it is larger. Equal dates give 1.
             if (month1 < month2)
             {
                 return 0;   //Date 2 is Newer
+            }
+            if (month1 > month2)
+            {
+                return 1;   //Date 1 is Newer
             }
 
             day1 = atoi((dayS1.ToCharArray()));
@@ -332,6 +335,10 @@ namespace cmdFunctions
             {
                 return 0;    //Date 2 is Newer
             }
+            if (day1 > day2)
+            {
+                return 1;   //Date 1 is Newer
+            }
 
             hour1 = atoi((clockS1.ToCharArray()));
             hour2 = atoi((clockS2.ToCharArray()));
@@ -340,6 +347,10 @@ namespace cmdFunctions
             {
                 return 0;   //Date 2 is Newer
             }
+            if (hour1 > hour2)
+            {
+                return 1;   //Date 1 is Newer
+            }
 
             minute1 = atoi((minS1.ToCharArray()));
             minute2 = atoi((minS2.ToCharArray()));
@@ -347,6 +358,10 @@ namespace cmdFunctions
             if (minute1 < minute2)
             {
                 return 0;   //Date 2 is Newer
+            }
+            if (minute1 > minute2)
+            {
+                return 1;   //Date 1 is Newer
             }
 
             year1 = atoi((yearS1.ToCharArray()));

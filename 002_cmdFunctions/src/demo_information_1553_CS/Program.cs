@@ -190,7 +190,8 @@ namespace demo_information_1553_CS
             //  4000 Board Type
             UInt16[] wtempType = new UInt16[1];
             // Each wrapper query fills element 0 of a one-element array and returns 0 on success.
-            // The rest of the report is written only when the board type can be read.
+            // The rest of the report is written only when the board type can be read; otherwise
+            // the report is closed with just its header.
             ret = Exc4000ST.Get_4000Board_Type(device, wtempType);
             if (ret == 0)
             {
@@ -287,7 +288,7 @@ namespace demo_information_1553_CS
                         {
                             tempString = "M4KETH";
                         }
-                        else if ((wtempMod[0] & EXC4000_MODTYPE_NONE) == EXC4000_MODTYPE_CAN825)	//825 CAN controller
+                        else if (wtempMod[0] == EXC4000_MODTYPE_CAN825)	//825 CAN controller
                         {
                             tempString = "M4K825CAN";
                         }										//M4K825CAN
@@ -311,7 +312,7 @@ namespace demo_information_1553_CS
                         {
                             tempString = "No module present";
                         }
-                        else if ((wtempMod[0] & EXC4000_MODTYPE_NONE) == 0x37)
+                        else if (wtempMod[0] == 0x37)
                         {
                             tempString = "M4K717";
                         }
@@ -459,6 +460,8 @@ namespace demo_information_1553_CS
                 // files.
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(full_filename) { UseShellExecute = true });
             }
+            else
+                file.Close();
         }
     }
 }

@@ -210,25 +210,32 @@ namespace cmdFunctions
             date2Index += 3;
             string restText2 = date2.Substring(date2Index, 9);
 
-            // Returns 0 as soon as a field of date1 is smaller than the same field of date2,
-            // checking month, day, hour, minute, then the rest. Otherwise it returns 1, including
-            // when the dates are equal.
+            // Checks month, day, hour, minute, then the rest: the first field that differs decides,
+            // 0 when date1's is smaller and 1 when it is larger. Equal dates return 1.
             int month1 = monTOInt(monthText1.ToCharArray());
             int month2 = monTOInt(monthText2.ToCharArray());
             if (month1 < month2)
                 return 0;
+            if (month1 > month2)
+                return 1;
             int day1 = atoi(dayText1.ToCharArray());
             int day2 = atoi(dayText2.ToCharArray());
             if (day1 < day2)
                 return 0;
+            if (day1 > day2)
+                return 1;
             int hour1 = atoi(hourText1.ToCharArray());
             int hour2 = atoi(hourText2.ToCharArray());
             if (hour1 < hour2)
                 return 0;
+            if (hour1 > hour2)
+                return 1;
             int min1 = atoi(minText1.ToCharArray());
             int min2 = atoi(minText2.ToCharArray());
             if (min1 < min2)
                 return 0;
+            if (min1 > min2)
+                return 1;
             int rest1 = atoi(restText1.ToCharArray());
             int rest2 = atoi(restText2.ToCharArray());
             if (rest1 < rest2)

@@ -182,7 +182,7 @@ namespace demo_information_4000_CS
 		    ret = Exc4000ST.Get_4000Board_Type(uiDevNum, uiBrdType);
 
 		    // Everything after the header happens only when the board type can be read: the module
-		    // list, closing the report and opening it. Otherwise the file keeps just the header.
+		    // list and opening the report. Otherwise the file is closed with just the header.
 		    if(ret == 0)
 		    {
                 string stype;
@@ -295,7 +295,8 @@ namespace demo_information_4000_CS
                         uiModType[i] = Mod_Type[0];
 					    // Masking with EXC4000_MODTYPE_NONE (31, 0x1F) keeps only the low five
 					    // bits, so a raw 35 (0x23) compares as 3, the MCH type. A result of 31,
-					    // with all five bits set, means an empty slot.
+					    // with all five bits set, means an empty slot. The CAN825 (40) and 717
+					    // (55) codes do not fit in five bits and are compared whole.
 					    if((Mod_Type[0] & EXC4000_MODTYPE_NONE) == EXC4000_MODTYPE_SERIAL)
 						    stype="M4KSerial";
 					    else if((Mod_Type[0] & EXC4000_MODTYPE_NONE) == EXC4000_MODTYPE_MCH)
@@ -316,7 +317,7 @@ namespace demo_information_4000_CS
 						    stype="M4KDiscrete";
 					    else if((Mod_Type[0] & EXC4000_MODTYPE_NONE) == EXC4000_MODTYPE_M4KETHERNET)
 						    stype="M4KETH";
-					    else if((Mod_Type[0] & EXC4000_MODTYPE_NONE) == EXC4000_MODTYPE_CAN825)
+					    else if(Mod_Type[0] == EXC4000_MODTYPE_CAN825)
 						    stype="M4K825CAN";
 					    else if((Mod_Type[0] & EXC4000_MODTYPE_NONE) == EXC4000_MODTYPE_SERIAL_PLUS)
 						    stype="M4KSerialPlus";
@@ -328,7 +329,7 @@ namespace demo_information_4000_CS
 						    stype="AFDX_TX";
 					    else if((Mod_Type[0] & EXC4000_MODTYPE_NONE) == EXC4000_MODTYPE_NONE)
 						    stype="No module present";
-					    else if((Mod_Type[0] & EXC4000_MODTYPE_NONE) == 55)
+					    else if(Mod_Type[0] == 55)
 						    stype="M4K717";
 					    else
 						    stype="this position does not accept a module on this card";
@@ -346,6 +347,8 @@ namespace demo_information_4000_CS
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(filename) { UseShellExecute = true });
 
             }
+            else
+                Sw.Close();
 
         }
     }
