@@ -276,19 +276,27 @@ namespace cmdFunctions
 			
 			
 			// Fields are compared in order: month, then day, then hour, minute and the seconds
-			// text. The method returns 0 as soon as a field of date1 is smaller. A larger field
-			// does not end the comparison early, and equal dates return 1.
+			// text. The first field that differs decides: 0 when date1's is smaller, 1 when it is
+			// larger. Equal dates return 1.
 			if ((nMon1 = monTOInt(sMon.ToCharArray())) < (nMon2 = monTOInt(sMon2.ToCharArray())))
 				return 0;
+			if (nMon1 > nMon2)
+				return 1;
 			
 			if ((nYear1 = atoi(sDay1.ToCharArray())) < (nYear2 = atoi(sDay2.ToCharArray())))
 				return 0;
+			if (nYear1 > nYear2)
+				return 1;
 			
 			if ((nHour1 = atoi(sHour.ToCharArray())) < (nHour2 = atoi(sHour2.ToCharArray())))
 				return 0;
+			if (nHour1 > nHour2)
+				return 1;
 			
 			if ((nMin1 = atoi(sMin.ToCharArray())) < (nMin2 = atoi(sMin2.ToCharArray())))
 				return 0;
+			if (nMin1 > nMin2)
+				return 1;
 			
 			if ((nSeconds1 = atoi(sSeconds.ToCharArray())) < (nSeconds2 = atoi(sSeconds2.ToCharArray())))
 				return 0;
