@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Text;
 using System.Threading;
 
 namespace calvivan
@@ -84,11 +85,19 @@ namespace calvivan
         }
 
         /// <summary>
-        /// The callers pass a copy of their buffer, which cannot carry text back, so nothing is
-        /// written.
+        /// Puts the text of one of the stand-in's error codes in the caller's buffer, cut to length.
         /// </summary>
-        public static int Get_Error_String_4000(int errorCode, int length, string errorString)
+        public static int Get_Error_String_4000(int errorCode, int length, StringBuilder errorString)
         {
+            string text = errorCode switch
+            {
+                ENODEVICE => "no board at this device number",
+                ENOMODULE => "no such module position",
+                EBADHANDLE => "no timers open under this handle",
+                ETIMEOUT => "no interrupt within the timeout",
+                _ => "unknown error " + errorCode,
+            };
+            errorString.Clear().Append(text, 0, Math.Min(text.Length, length));
             return 0;
         }
 

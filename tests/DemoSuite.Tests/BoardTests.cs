@@ -41,6 +41,13 @@ namespace DemoSuite.Tests
         }
 
         [Fact]
+        public void Timer_ReportsTheErrorTextOfAMissingBoard()
+        {
+            using Demo demo = new Demo("008_cmdFunctions", "demo_timer_CS", "7");
+            Assert.Contains("Init_Timers returned no board at this device number", demo.Finish());
+        }
+
+        [Fact]
         public void TimeTagSource_RunsToTheEnd()
         {
             using Demo demo = new Demo("009_cmdFunctions", "demo_ttsrc_CS", "25");

@@ -100,9 +100,7 @@ namespace demo_irig_CS
 		ret = Exc4000ST.Init_Timers_4000((ushort)devid, pIrigtime);		
 		if (ret < 0) 
 		{
-			// Convert.ToString returns a new string, so the StringBuilder passed in is not filled
-			// and prints as it was.
-			errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, Convert.ToString(errstring));
+			errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 			Console.WriteLine("Init_Timers returned " + errstring);
 			// end dialog 
 			Console.WriteLine("Press any key to exit the program ...");
@@ -124,7 +122,7 @@ namespace demo_irig_CS
 				
 				if (ret < 0) 
 				{
-					errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, Convert.ToString(errstring));
+					errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 					Console.WriteLine("IsIrigTimeavail returned " + errstring);
 					ret = Exc4000ST.Release_Timers_4000(pIrigtime[0]);
 					Console.WriteLine("Press any key to exit the program ...");
@@ -145,7 +143,7 @@ namespace demo_irig_CS
 			ret = Exc4000ST.GetIrigSeconds_4000(pIrigtime[0], sbstime);	 /* retrieve Secs of day */
 			if (ret < 0) 
 			{
-				errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, Convert.ToString(errstring));
+				errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 				Console.WriteLine("GetIrigSeconds returned " + errstring);
 				ret = Exc4000ST.Release_Timers_4000(pIrigtime[0]);
 				Console.WriteLine("Press any key to exit the program ...");
@@ -169,7 +167,7 @@ namespace demo_irig_CS
 
 				if (ret < 0) 
 				{
-					errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, Convert.ToString(errstring));
+					errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 					Console.WriteLine("GetIrigTime returned " + errstring);
 					// end dialog 
 					ret = Exc4000ST.Release_Timers_4000(pIrigtime[0]);
@@ -202,7 +200,7 @@ namespace demo_irig_CS
 						
 						if (ret < 0) 
 						{
-							errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, Convert.ToString(errstring));
+							errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 							Console.WriteLine("IsIrigTimeavail returned " + errstring);
 							ret = Exc4000ST.Release_Timers_4000(pIrigtime[0]);
 							Console.WriteLine("Press any key to exit the program ...");
@@ -213,10 +211,8 @@ namespace demo_irig_CS
 
 						if( Console.KeyAvailable )
 						{
-							Cmd.ReadKey();
-							// This ReadKey runs after Cmd.ReadKey has already taken one key, so a
-							// second key is read here. Only Escape, or command-line mode, breaks
-							// out without waiting for the signal.
+							// Only Escape, or command-line mode, breaks out without waiting for
+							// the signal.
 							if( Console.ReadKey().Key == ConsoleKey.Escape  || Cmd.IsCmd ){
 								break;
 							}
@@ -228,7 +224,7 @@ namespace demo_irig_CS
 					ret = Exc4000ST.GetIrigSeconds_4000(pIrigtime[0], sbstime);	 /* retrieve Secs of day */
 					if (ret < 0) 
 					{
-						errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, Convert.ToString(errstring));
+						errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 						Console.WriteLine("GetIrigSeconds returned " + errstring);
 						ret = Exc4000ST.Release_Timers_4000(pIrigtime[0]);
 						Cmd.ReadKey();

@@ -25,7 +25,7 @@ namespace demo_timer_CS
 		{
 			int retval;
 			int status;
-			char[] err_string = new char[1];				// for reporting error
+			System.Text.StringBuilder err_string = new System.Text.StringBuilder(ERRLEN);	// for reporting error
 			UInt16[] device_number = new UInt16[1];
 			UInt16[] unitsCode = new ushort[8];
 			UInt32[] duration_MicroSec = new UInt32[1];
@@ -94,8 +94,8 @@ namespace demo_timer_CS
 			retval = Exc4000ST.Init_Timers_4000(device_number[0], phTimer);
 			if (retval < 0)
 			{
-				status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, Convert.ToString(err_string));
-				Console.WriteLine("Init_Timers returned %s", err_string);
+				status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+				Console.WriteLine("Init_Timers returned {0}", err_string);
 
 				Console.WriteLine("Press any key to exit the program ...");
 				Cmd.ReadKey();
@@ -123,8 +123,8 @@ namespace demo_timer_CS
 					TIMER_NO_INTERRUPT, TIMER_NO_GLOBRESET, offset);
 				if (retval < 0)
 				{
-					status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, Convert.ToString(err_string));
-					Console.WriteLine("StartTimer returned %s", err_string);
+					status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+					Console.WriteLine("StartTimer returned {0}", err_string);
 					retval = Exc4000ST.Release_Timers_4000(phTimer[0]);
 					Console.WriteLine("Press any key to exit program");
 					Cmd.ReadKey();
@@ -137,8 +137,8 @@ namespace demo_timer_CS
 					// treated as an error code.
 					if (value[0] < 0)
 					{
-						status = Exc4000ST.Get_Error_String_4000(value[0], ERRLEN, Convert.ToString(err_string));
-						Console.WriteLine("StartTimer returned %s", err_string);
+						status = Exc4000ST.Get_Error_String_4000(value[0], ERRLEN, err_string);
+						Console.WriteLine("StartTimer returned {0}", err_string);
 						retval = Exc4000ST.Release_Timers_4000(phTimer[0]);
 						Console.WriteLine("Press any key to exit program");
 						Cmd.ReadKey();
@@ -171,8 +171,8 @@ namespace demo_timer_CS
 								if (value[0] != 0)
 								{
 									retval = Exc4000ST.Release_Timers_4000(phTimer[0]);
-									status = Exc4000ST.Get_Error_String_4000(value[0], ERRLEN, Convert.ToString(err_string));
-									Console.WriteLine("... IsTimerRunning incorrectly returned: %s -- There's a problem here", err_string);
+									status = Exc4000ST.Get_Error_String_4000(value[0], ERRLEN, err_string);
+									Console.WriteLine("... IsTimerRunning incorrectly returned: {0} -- There's a problem here", err_string);
 									Console.WriteLine("Press any key to exit program");
 									Cmd.ReadKey();
 								}
@@ -201,8 +201,8 @@ namespace demo_timer_CS
 								retval = Exc4000ST.InitializeInterrupt_P4000(phTimer[0]);
 								if (retval < 0)
 								{
-									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, Convert.ToString(err_string));
-									Console.WriteLine("Error in initialize interrupt: %s", err_string);
+									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+									Console.WriteLine("Error in initialize interrupt: {0}", err_string);
 								}
 								else
 									Console.WriteLine("InitializeInterrupt_P4000 completed with success");
@@ -215,8 +215,8 @@ namespace demo_timer_CS
 								retval = Exc4000ST.Wait_for_Interrupt_P4000(phTimer[0], INFINITE);
 								if (retval < 0)
 								{
-									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, Convert.ToString(err_string));
-									Console.WriteLine("Error in WaitForInterrupt: %s", err_string);
+									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+									Console.WriteLine("Error in WaitForInterrupt: {0}", err_string);
 								}
 								else
 									Console.WriteLine("Wait_for_Interrupt_P4000 completed with success");
@@ -228,8 +228,8 @@ namespace demo_timer_CS
 								retval = Exc4000ST.Wait_for_Interrupt_P4000(phTimer[0], INFINITE);
 								if (retval < 0)
 								{
-									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, Convert.ToString(err_string));
-									Console.WriteLine("Error in WaitForInterrupt: %s", err_string);
+									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+									Console.WriteLine("Error in WaitForInterrupt: {0}", err_string);
 								}
 								Console.WriteLine("Received timer interrupt");
 								Console.WriteLine("");
@@ -239,8 +239,8 @@ namespace demo_timer_CS
 								retval = Exc4000ST.Get_Interrupt_Count_P4000(phTimer[0], interruptCount);
 								if (retval < 0)
 								{
-									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, Convert.ToString(err_string));
-									Console.WriteLine("Error in GetInterruptCount: %s", err_string);
+									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+									Console.WriteLine("Error in GetInterruptCount: {0}", err_string);
 								}
 								Console.WriteLine("Interrupt count: " + interruptCount[0].ToString());
 								// StopTimer_4000 reports the remaining time in timeLeft, which
