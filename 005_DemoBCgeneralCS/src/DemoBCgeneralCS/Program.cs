@@ -78,9 +78,10 @@ namespace DemoBCgeneralCS
             {
                 // read inputs                
                 Console.Write("Enter the device number of the Calvivan board (default 25): ");
-                // UInt16.Parse throws on empty, non-numeric or out-of-range input, so just
-                // pressing Enter does not give the default 25 shown in the prompt.
-                device_number = UInt16.Parse(Console.ReadLine());
+                // Just pressing Enter gives the default 25 shown in the prompt; UInt16.Parse throws
+                // on non-numeric or out-of-range input.
+                string device_input = Console.ReadLine();
+                device_number = string.IsNullOrWhiteSpace(device_input) ? (UInt16)25 : UInt16.Parse(device_input);
 
                 Console.Write("Enter the module number of the Px Module: ");
                 module_number = UInt16.Parse(Console.ReadLine());
@@ -193,6 +194,7 @@ namespace DemoBCgeneralCS
                 Console.WriteLine("\tInternal Loopback Test - SUCCESS");
             }
 
+            Int32 internal_stat = stat;
             calvivan.e_loopback edata = new calvivan.e_loopback();
             Console.WriteLine("\n------------------------------");
             Console.WriteLine("Running EXTERNAL Loopback test.");
@@ -230,9 +232,8 @@ namespace DemoBCgeneralCS
             }
 
             Console.WriteLine("Demo complete");
-            // Only the external test's status reaches StopRunning, so an internal-loopback failure
-            // alone does not print the closing error text.
-            StopRunning(stat, handle);
+            // An external-loopback failure reaches StopRunning, else an internal-loopback one.
+            StopRunning(stat < 0 ? stat : internal_stat, handle);
         }
         /// <summary>
         /// Stops and releases the module, prints the error text when status is negative, then ends
@@ -255,8 +256,8 @@ namespace DemoBCgeneralCS
             }
             Console.WriteLine("Press any key to exit the program ... ");
             cmdFunctions.Cmd.ReadKey();
-            // The exit code is 1 whether or not the tests passed.
-            Environment.Exit(1);
+            // The exit code is 1 when status is an error, 0 otherwise.
+            Environment.Exit(status < 0 ? 1 : 0);
         }
     }
 }

@@ -202,9 +202,8 @@ namespace cmdFunctions
             return 0;
         }
         /// <summary>
-        /// Returns 0 when date1 is null or any compared field of date1 is smaller, and otherwise
-        /// returns 1. Fields are compared one after another, so a larger earlier field does not
-        /// stop a later smaller field from returning 0.
+        /// Returns 0 when date1 is null or earlier, and otherwise returns 1. Fields are compared
+        /// one after another, and the first field that differs decides.
         /// </summary>
         public static Int32 isBigger(ref string date1, ref string date2)
         {
@@ -328,11 +327,19 @@ namespace cmdFunctions
             {
                 return 0;
             }
+            if (int_month1 > int_month2)
+            {
+                return 1;
+            }
             int_day1 = atoi(mon1.ToCharArray());
             int_day2 = atoi(mon2.ToCharArray());
             if (int_day1 < int_day2)
             {
                 return 0;
+            }
+            if (int_day1 > int_day2)
+            {
+                return 1;
             }
             int_hr1 = atoi(min1.ToCharArray());
             int_hr2 = atoi(min2.ToCharArray());
@@ -340,11 +347,19 @@ namespace cmdFunctions
             {
                 return 0;
             }
+            if (int_hr1 > int_hr2)
+            {
+                return 1;
+            }
             int_min1 = atoi(ss1.ToCharArray());
             int_min2 = atoi(ss2.ToCharArray());
             if (int_min1 < int_min2)
             {
                 return 0;
+            }
+            if (int_min1 > int_min2)
+            {
+                return 1;
             }
             int_ss1 = atoi(ms1.ToCharArray());
             int_ss2 = atoi(ms2.ToCharArray());
