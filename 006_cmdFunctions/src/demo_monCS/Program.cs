@@ -81,9 +81,10 @@ namespace demo_monCS
             if (!Cmd.IsCmd)
             {
                 Console.Write("Enter the device number of the Calvivan board (default 25): ");
-                // ushort.Parse throws on empty or non-numeric input, so pressing Enter does not
-                // pick the advertised default of 25.
-                deviceNumber = ushort.Parse(Console.ReadLine());
+                // Pressing Enter picks the advertised default of 25; ushort.Parse throws on
+                // non-numeric input.
+                string deviceInput = Console.ReadLine();
+                deviceNumber = string.IsNullOrWhiteSpace(deviceInput) ? (ushort)25 : ushort.Parse(deviceInput);
 
                 Console.Write("Enter the module number of the Px Module: ");
                 moduleNumber = ushort.Parse(Console.ReadLine());
@@ -345,8 +346,8 @@ namespace demo_monCS
         }
 
         /// <summary>
-        /// Always stops and releases the module and then exits with code 1, even on a normal
-        /// finish, so callers never get control back.
+        /// Always stops and releases the module and then exits, with code 1 on a reported error and
+        /// 0 otherwise, so callers never get control back.
         /// </summary>
         private static void StopRunning(int status, int handle)
         {
@@ -366,7 +367,7 @@ namespace demo_monCS
             }
             Console.WriteLine("Press any key to exit the program ... ");
             Cmd.ReadKey();
-            System.Environment.Exit(1);
+            System.Environment.Exit(status < 0 && status != enomsg ? 1 : 0);
         }
     }
 }
