@@ -337,12 +337,12 @@ namespace cmdFunctions
             int mon1_1 = Cmd.monTOInt(mon1.ToCharArray());
             int mon2_1 = Cmd.monTOInt(mon2.ToCharArray());
 
-            // Fields are compared from month down to seconds, but a larger earlier field does not
-            // end the comparison; for example date1 in March and date2 in January still goes on to
-            // compare days, so a smaller day in date1 returns 0.
+            // Fields are compared from month down to seconds, and the first field that differs
+            // decides; for example date1 in March and date2 in January returns 1 at once.
             if (mon1_1 < mon2_1)
                 return 0;
-
+            else if (mon1_1 > mon2_1)
+                return 1;
             else
             {
                 int date1_1 = Cmd.atoi(date.ToCharArray());
@@ -350,6 +350,8 @@ namespace cmdFunctions
 
                 if (date1_1 < date2_1)
                     return 0;
+                else if (date1_1 > date2_1)
+                    return 1;
                 else
                 {
                     int time1_1 = Cmd.atoi(time1.ToCharArray());
@@ -357,6 +359,8 @@ namespace cmdFunctions
 
                     if (time1_1 < time2_1)
                         return 0;
+                    else if (time1_1 > time2_1)
+                        return 1;
                     else
                     {
                         int min1_1 = Cmd.atoi(min1.ToCharArray());
@@ -364,6 +368,8 @@ namespace cmdFunctions
 
                         if (min1_1 < min2_1)
                             return 0;
+                        else if (min1_1 > min2_1)
+                            return 1;
                         else
                         {
                             double sec1_1 = Cmd.atoi(sec1.ToCharArray());

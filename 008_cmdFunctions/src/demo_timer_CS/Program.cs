@@ -81,9 +81,9 @@ namespace demo_timer_CS
 			if (!Cmd.IsCmd)
 			{
 				Console.Write("Enter the device number of the Calvivan board (default 25): ");
-				// The prompt's default of 25 is not applied here; empty input makes UInt16.Parse
-				// throw.
-				device_number[0] = UInt16.Parse(Console.ReadLine());
+				// Empty input takes the prompt's default of 25.
+				string deviceInput = Console.ReadLine();
+				device_number[0] = string.IsNullOrWhiteSpace(deviceInput) ? (UInt16)25 : UInt16.Parse(deviceInput);
 			}
 			else
 				device_number[0] = Convert.ToUInt16(deviceNo);
@@ -155,6 +155,7 @@ namespace demo_timer_CS
 						retval = Exc4000ST.IsTimerRunning_4000(phTimer[0], value);
 						if (retval == 0)
 						{
+							retval = Exc4000ST.Release_Timers_4000(phTimer[0]);
 							Console.WriteLine("Timer should be running -- There's a problem here");
 							Console.WriteLine("Press any key to exit program");
 							Cmd.ReadKey();
