@@ -110,7 +110,8 @@ namespace DemoBCgeneralCS
             if (!Cmd.IsCmd)
             {
                 Console.Write("Enter the device number of the Calvivan board (default 25): ");
-                deviceNumber = UInt16.Parse(Console.ReadLine());
+                string deviceInput = Console.ReadLine();
+                deviceNumber = string.IsNullOrWhiteSpace(deviceInput) ? (UInt16)25 : UInt16.Parse(deviceInput);
                 Console.Write("Enter the module number of the Px Module: ");
                 moduleNumber = UInt16.Parse(Console.ReadLine());
             }
@@ -179,7 +180,7 @@ namespace DemoBCgeneralCS
                     else if (retval == BC_MODE)
                         Console.WriteLine("Board is configured as Bus Controller");
                     else
-                        Console.WriteLine("Bad configuration = %x", retval);
+                        Console.WriteLine("Bad configuration = {0:x}", retval);
 
                     retval = Px1553.Get_Rev_Level_Px(handle);
                     int major = retval / 16;
@@ -345,7 +346,7 @@ namespace DemoBCgeneralCS
 
         /// <summary>
         /// Stops and releases the module, prints the library's error text when status is negative,
-        /// and ends the process with exit code 1 in every case, including success.
+        /// and ends the process with exit code 1 then, 0 otherwise.
         /// </summary>
         static void StopRunning(int status, int handle)
         {
@@ -365,7 +366,7 @@ namespace DemoBCgeneralCS
 
             Console.WriteLine("Press any key to exit the program ... ");
             Cmd.ReadKey();
-            Environment.Exit(1);
+            Environment.Exit(status < 0 ? 1 : 0);
         }
 
         /// <summary>
