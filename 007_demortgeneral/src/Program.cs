@@ -114,7 +114,8 @@ namespace demo_rt_general
             if (!Cmd.IsCmd)
             {
                 Console.Write("Enter the device number of the Calvivan board (default 25): ");
-                deviceNumber = UInt16.Parse(Console.ReadLine());
+                string deviceInput = Console.ReadLine();
+                deviceNumber = string.IsNullOrWhiteSpace(deviceInput) ? (UInt16)25 : UInt16.Parse(deviceInput);
                 Console.Write("Enter the module number of the RTx Module: ");
                 moduleNumber = UInt16.Parse(Console.ReadLine());
             }
@@ -393,8 +394,8 @@ namespace demo_rt_general
 
 
         /// <summary>
-        /// Stops and releases the module before reporting, then always exits the process with code
-        /// 1, so callers never get control back.
+        /// Stops and releases the module before reporting, then always exits the process, with code
+        /// 1 on a reported error and 0 otherwise, so callers never get control back.
         /// </summary>
         private static void StopRunning(int status, int handle)
         {
@@ -415,7 +416,7 @@ namespace demo_rt_general
             // In command line mode this returns at once, so an unattended run does not wait for a
             // key.
             Cmd.ReadKey();
-            System.Environment.Exit(1);
+            System.Environment.Exit(status < 0 && status != enomsg ? 1 : 0);
         }
 
         private static int printblock(int messageNumber, ushort[] msgdata2, int wordCount)
