@@ -228,9 +228,9 @@ namespace cmdFunctions
 
         /// <summary>
         /// Returns 1 unless a field of date1 is smaller than the same field of date2. Fields are
-        /// checked in the order month, day, date, hour, then the nine-character "min" field. A
-        /// smaller field returns 0 at once, but a larger one does not end the comparison. A null
-        /// date1 gives 0; otherwise a null date2 gives 1.
+        /// checked in the order month, day, date, hour, then the nine-character "min" field. The
+        /// first field that differs decides: smaller returns 0, larger returns 1. A null date1
+        /// gives 0; otherwise a null date2 gives 1.
         /// </summary>
         public static int isBigger(ref string date1, ref string date2)
         {
@@ -310,21 +310,29 @@ namespace cmdFunctions
             int month2_int = monTOInt(month2.ToCharArray());
             if (month1_int < month2_int)
                 return 0;
+            if (month1_int > month2_int)
+                return 1;
 
             int day1_int = atoi(day1.ToCharArray());
             int day2_int = atoi(day2.ToCharArray());
             if (day1_int < day2_int)
                 return 0;
+            if (day1_int > day2_int)
+                return 1;
 
             int date_1_int = atoi(date_1.ToCharArray());
             int date_2_int = atoi(date_2.ToCharArray());
             if (date_1_int < date_2_int)
                 return 0;
+            if (date_1_int > date_2_int)
+                return 1;
 
             int hour1_int = atoi(hour1.ToCharArray());
             int hour2_int = atoi(hour2.ToCharArray());
             if (hour1_int < hour2_int)
                 return 0;
+            if (hour1_int > hour2_int)
+                return 1;
 
             // Both nine-character fields are read through atoi, so a non-digit character among
             // them distorts the value.

@@ -89,9 +89,13 @@ namespace demo_ttsrc_CS
             Console.WriteLine("NOW, press any key to change the timetag's source to an external clock.");
             Console.WriteLine("Note that the timetag will stop running, as no external clock is connected.");
             Cmd.ReadKey();
-            // The returned status is stored but never checked, so a failed switch still moves on
-            // to the next prompt.
+            // A failed switch is reported and ends the demo.
             status = Exc4000ST.Select_Time_Tag_Source_4000(device_number, EXC4000_EXTERNAL_CLOCK);
+            if (status < 0)
+            {
+                Console.WriteLine("Select_Time_Tag_Source_4000 returned " + status);
+                return;
+            }
 
             Console.WriteLine("");
             Console.WriteLine("To reconnect the timetag to the internal clock, press any key.");
