@@ -25,10 +25,10 @@ namespace DemoBCgeneralCS
             Int32 stat;
             UInt16 device_number;
             // Command-line mode needs both a device number and a module number, in that order.
-            Int32 num_cmathdline_args = 2;
+            Int32 num_cmdline_args = 2;
 
-            string http_string = "device_number  module_number";
-            Int32 intig, intig2;
+            string parameters = "device_number  module_number";
+            Int32 cmd_module_number, cmd_device_number;
             
             
 
@@ -37,18 +37,18 @@ namespace DemoBCgeneralCS
             if (args.Length == 0)
             {
                 cmdFunctions.Cmd.IsCmd = false;
-                intig = 0;
-                intig2 = 0;
+                cmd_module_number = 0;
+                cmd_device_number = 0;
             }
             else
             {
                 cmdFunctions.Cmd.IsCmd = true;
                 if (args[0].Equals("/?") || args[0].Equals("?"))
                 {
-                    Console.WriteLine("Demo_loopback_CS" + http_string);
+                    Console.WriteLine("Demo_loopback_CS" + parameters);
                     return;
                 }
-                if (args.Length < num_cmathdline_args)
+                if (args.Length < num_cmdline_args)
                 {
                     Console.WriteLine("Not enough arguments");
                     return;
@@ -56,8 +56,8 @@ namespace DemoBCgeneralCS
 
                 // The first argument is the device number and the second the module number, so "25
                 // 0" opens module 0 on device 25.
-                intig2 = cmdFunctions.Cmd.atoi(args[0].ToCharArray());
-                intig = cmdFunctions.Cmd.atoi(args[1].ToCharArray());
+                cmd_device_number = cmdFunctions.Cmd.atoi(args[0].ToCharArray());
+                cmd_module_number = cmdFunctions.Cmd.atoi(args[1].ToCharArray());
             }
 
             Console.WriteLine("*******************************");
@@ -90,8 +90,8 @@ namespace DemoBCgeneralCS
             {
                 // Convert.ToUInt16 throws OverflowException when the parsed value is negative or
                 // above 65535.
-                module_number = Convert.ToUInt16(intig);
-                device_number = Convert.ToUInt16(intig2);
+                module_number = Convert.ToUInt16(cmd_module_number);
+                device_number = Convert.ToUInt16(cmd_device_number);
             }
 
             if (!cmdFunctions.Cmd.IsCmd)
@@ -152,13 +152,13 @@ namespace DemoBCgeneralCS
             // The revision byte packs major.minor in two hex nibbles, for example 0x23 / 16 = 2
             // and 0x23 % 16 = 3, which prints "2.3".
             stat = calvivan.Px1553.Get_Rev_Level_Px(handle);
-            Int32 part1;
-            Int32 part2;
-            part1 = stat / 16;
-            part2 = (stat % 16);
+            Int32 major;
+            Int32 minor;
+            major = stat / 16;
+            minor = (stat % 16);
             if (!cmdFunctions.Cmd.IsCmd)
             {
-                Console.WriteLine("Board revision level is : " + part1.ToString("X") + "." + part2.ToString("X"));
+                Console.WriteLine("Board revision level is : " + major.ToString("X") + "." + minor.ToString("X"));
             }
 
             // Run Loopback Test

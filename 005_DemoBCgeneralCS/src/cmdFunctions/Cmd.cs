@@ -68,7 +68,7 @@ namespace cmdFunctions
             {
                 val = Int32.Parse(Console.ReadLine());
             }
-            catch(Exception ex)
+            catch
             {
                 // On a parse failure the value falls back to 0 instead of throwing, unlike the
                 // other Read helpers.
@@ -208,9 +208,9 @@ namespace cmdFunctions
         public static Int32 isBigger(ref string date1, ref string date2)
         {
             int i = 0, j =0;
-            string mon1, day1, hr1, min1, ss1, ms1, month1, year1;
-            string mon2, day2, hr2, min2, ss2, ms2, month2, year2;
-            int int_month1, int_day1, int_hr1, int_min1, int_ss1, int_ms1, int_month2, int_day2, int_hr2, int_min2, int_ss2, int_ms2;
+            string day1, mon1, hr1, min1, ms1;
+            string day2, mon2, hr2, min2, ms2;
+            int int_month1, int_day1, int_hr1, int_min1, int_ss1, int_month2, int_day2, int_hr2, int_min2, int_ss2;
             if ((date1 == null))
             {
                 return 0;
@@ -222,32 +222,32 @@ namespace cmdFunctions
 
             // A field may be one or two characters wide; the next character being a space or ':'
             // decides which.
-            mon1= date1[i].ToString();
+            day1= date1[i].ToString();
             i++;
             if (date1[i] != ' ')
             {
-                mon1 = mon1 + date1[i].ToString();
+                day1 = day1 + date1[i].ToString();
                 i++;
             }
             i++;
-            day1= date1[i].ToString();
+            mon1= date1[i].ToString();
             i++;
-            day1=day1+date1[i].ToString();
+            mon1=mon1+date1[i].ToString();
             i++;
-            hr1 = day1+date1[i].ToString();
+            mon1 = mon1+date1[i].ToString();
             i++;
             i++;
-            min1 = date1[i].ToString();
+            hr1 = date1[i].ToString();
             i++;
             if (!((date1[i].Equals(':'))))
             {
-                min1 = min1 + date1[i].ToString();
+                hr1 = hr1 + date1[i].ToString();
                 i++;
             }
             i++;
-            ss1 = date1[i].ToString();
+            min1 = date1[i].ToString();
             i++;
-            ss1 = ss1 + date1[i].ToString();
+            min1 = min1 + date1[i].ToString();
             i++;
             i++;
             // This field always takes exactly nine characters, so a shorter string throws
@@ -271,32 +271,32 @@ namespace cmdFunctions
             ms1 = ms1 + date1[i].ToString();
             i++;
 
-            mon2 = date2[j].ToString();
+            day2 = date2[j].ToString();
             j++;
             if (date2[j] != ' ')
             {
-                mon2 = mon2 + date2[j].ToString();
+                day2 = day2 + date2[j].ToString();
                 j++;
             }
             j++;
-            day2 = date2[j].ToString();
+            mon2 = date2[j].ToString();
             j++;
-            day2 = day2 + date2[j].ToString();
+            mon2 = mon2 + date2[j].ToString();
             j++;
-            hr2 = day2 + date2[j].ToString();
+            mon2 = mon2 + date2[j].ToString();
             j++;
             j++;
-            min2 = date2[j].ToString();
+            hr2 = date2[j].ToString();
             j++;
             if (!(date2[j].Equals(':')))
             {
-                min2 = min2 + date2[j].ToString();
+                hr2 = hr2 + date2[j].ToString();
                 j++;
             }
             j++;
-            ss2 = date2[j].ToString();
+            min2 = date2[j].ToString();
             j++;
-            ss2 = ss2 + date2[j].ToString();
+            min2 = min2 + date2[j].ToString();
             j++;
             j++;
             ms2 = date2[j].ToString();
@@ -319,9 +319,8 @@ namespace cmdFunctions
             j++;
 
 
-            // hr1 and hr2 are what get passed to monTOInt here.
-            int_month1 = monTOInt(hr1.ToCharArray());
-            int_month2 = monTOInt(hr2.ToCharArray());
+            int_month1 = monTOInt(mon1.ToCharArray());
+            int_month2 = monTOInt(mon2.ToCharArray());
 
             if (int_month1 < int_month2)
             {
@@ -331,8 +330,8 @@ namespace cmdFunctions
             {
                 return 1;
             }
-            int_day1 = atoi(mon1.ToCharArray());
-            int_day2 = atoi(mon2.ToCharArray());
+            int_day1 = atoi(day1.ToCharArray());
+            int_day2 = atoi(day2.ToCharArray());
             if (int_day1 < int_day2)
             {
                 return 0;
@@ -341,8 +340,8 @@ namespace cmdFunctions
             {
                 return 1;
             }
-            int_hr1 = atoi(min1.ToCharArray());
-            int_hr2 = atoi(min2.ToCharArray());
+            int_hr1 = atoi(hr1.ToCharArray());
+            int_hr2 = atoi(hr2.ToCharArray());
             if (int_hr1 < int_hr2)
             {
                 return 0;
@@ -351,8 +350,8 @@ namespace cmdFunctions
             {
                 return 1;
             }
-            int_min1 = atoi(ss1.ToCharArray());
-            int_min2 = atoi(ss2.ToCharArray());
+            int_min1 = atoi(min1.ToCharArray());
+            int_min2 = atoi(min2.ToCharArray());
             if (int_min1 < int_min2)
             {
                 return 0;
