@@ -252,26 +252,26 @@ namespace cmdFunctions
             month1 += date1[i].ToString(); i++;
             month1 += date1[i].ToString(); i++;
             i++;
-            string date_1 = date1[i].ToString(); i++;
+            string hour1 = date1[i].ToString(); i++;
             // The third field ends at ':' and may also be one or two characters.
             if (date1[i] != ':')
             {
-                date_1 += date1[i].ToString();
+                hour1 += date1[i].ToString();
                 i++;
             }
             i++;
-            string hour1 = date1[i].ToString(); i++;
-            hour1 += date1[i].ToString(); i++;
-            i++;
             string min1 = date1[i].ToString(); i++;
             min1 += date1[i].ToString(); i++;
-            min1 += date1[i].ToString(); i++;
-            min1 += date1[i].ToString(); i++;
-            min1 += date1[i].ToString(); i++;
-            min1 += date1[i].ToString(); i++;
-            min1 += date1[i].ToString(); i++;
-            min1 += date1[i].ToString(); i++;
-            min1 += date1[i].ToString(); i++;
+            i++;
+            string sec1 = date1[i].ToString(); i++;
+            sec1 += date1[i].ToString(); i++;
+            sec1 += date1[i].ToString(); i++;
+            sec1 += date1[i].ToString(); i++;
+            sec1 += date1[i].ToString(); i++;
+            sec1 += date1[i].ToString(); i++;
+            sec1 += date1[i].ToString(); i++;
+            sec1 += date1[i].ToString(); i++;
+            sec1 += date1[i].ToString(); i++;
 
             string day2 = date2[j].ToString();
 
@@ -286,25 +286,25 @@ namespace cmdFunctions
             month2 += date2[j].ToString(); j++;
             month2 += date2[j].ToString(); j++;
             j++;
-            string date_2 = date2[j].ToString(); j++;
+            string hour2 = date2[j].ToString(); j++;
             if (date2[j] != ':')
             {
-                date_2 += date2[j].ToString();
+                hour2 += date2[j].ToString();
                 j++;
             }
             j++;
-            string hour2 = date2[j].ToString(); j++;
-            hour2 += date2[j].ToString(); j++;
-            j++;
             string min2 = date2[j].ToString(); j++;
             min2 += date2[j].ToString(); j++;
-            min2 += date2[j].ToString(); j++;
-            min2 += date2[j].ToString(); j++;
-            min2 += date2[j].ToString(); j++;
-            min2 += date2[j].ToString(); j++;
-            min2 += date2[j].ToString(); j++;
-            min2 += date2[j].ToString(); j++;
-            min2 += date2[j].ToString(); j++;
+            j++;
+            string sec2 = date2[j].ToString(); j++;
+            sec2 += date2[j].ToString(); j++;
+            sec2 += date2[j].ToString(); j++;
+            sec2 += date2[j].ToString(); j++;
+            sec2 += date2[j].ToString(); j++;
+            sec2 += date2[j].ToString(); j++;
+            sec2 += date2[j].ToString(); j++;
+            sec2 += date2[j].ToString(); j++;
+            sec2 += date2[j].ToString(); j++;
 
             int month1_int = monTOInt(month1.ToCharArray());
             int month2_int = monTOInt(month2.ToCharArray());
@@ -320,13 +320,6 @@ namespace cmdFunctions
             if (day1_int > day2_int)
                 return 1;
 
-            int date_1_int = atoi(date_1.ToCharArray());
-            int date_2_int = atoi(date_2.ToCharArray());
-            if (date_1_int < date_2_int)
-                return 0;
-            if (date_1_int > date_2_int)
-                return 1;
-
             int hour1_int = atoi(hour1.ToCharArray());
             int hour2_int = atoi(hour2.ToCharArray());
             if (hour1_int < hour2_int)
@@ -334,11 +327,18 @@ namespace cmdFunctions
             if (hour1_int > hour2_int)
                 return 1;
 
+            int min1_int = atoi(min1.ToCharArray());
+            int min2_int = atoi(min2.ToCharArray());
+            if (min1_int < min2_int)
+                return 0;
+            if (min1_int > min2_int)
+                return 1;
+
             // Both nine-character fields are read through atoi, so a non-digit character among
             // them distorts the value.
-            double min1_int = atoi(min1.ToCharArray());
-            double min2_int = atoi(min2.ToCharArray());
-            if (min1_int < min2_int)
+            double sec1_int = atoi(sec1.ToCharArray());
+            double sec2_int = atoi(sec2.ToCharArray());
+            if (sec1_int < sec2_int)
                 return 0;
 
 
@@ -354,18 +354,18 @@ namespace cmdFunctions
         /// </summary>
         public static int BCDtoBinary(uint BCDvalue)
         {
-            uint place = 0;
-            uint position = 1;
+            uint decvalue = 0;
+            uint base_value = 1;
 
             for (int i = 0; i < BCD_DIGITS_IN_INT; i++)
             {
-                place += (BCDvalue & 0x0f) * position;
+                decvalue += (BCDvalue & 0x0f) * base_value;
                 BCDvalue = BCDvalue >> (int)SIZE_OF_DIGIT;
-                position = position * 10;
+                base_value = base_value * 10;
             }
 
             // Eight BCD digits are at most 99999999, which fits in an int.
-            return (int)place;
+            return (int)decvalue;
         }
     }
 }

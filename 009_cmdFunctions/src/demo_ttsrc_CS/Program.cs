@@ -14,10 +14,10 @@ namespace demo_ttsrc_CS
 
         static void Main(string[] args)
         {
-            int status, x;
-            int xx = 1;
+            int status, cmd_device_number;
+            int cmdParamNum = 1;
             UInt16 device_number;
-            string sDN = "device_number";
+            string parameters = "device_number";
 
 
 
@@ -34,7 +34,7 @@ namespace demo_ttsrc_CS
             {
 
                 Cmd.IsCmd = false;         //set to no-console mode
-                x = 0; //desired device number, match to configuration utility
+                cmd_device_number = 0; //desired device number, match to configuration utility
             }
             else
             {
@@ -42,12 +42,13 @@ namespace demo_ttsrc_CS
                 Cmd.IsCmd = true;        //set to console mode
                 if ((args[0].Equals("/?")) || (args[0].Equals("?")))
                 {
-                    Console.WriteLine("Demo_bc_General_CS" + sDN);
+                    Console.WriteLine("Demo_bc_General_CS" + parameters);
                     return;
                 }
 
-                // With xx at 1 this never fires, since args is already known to be non-empty here.
-                if (args.Length < xx)
+                // With cmdParamNum at 1 this never fires, since args is already known to be non-empty
+                // here.
+                if (args.Length < cmdParamNum)
                 { 
                     Console.WriteLine("Not enough arguments"); 
                     return; 
@@ -55,7 +56,7 @@ namespace demo_ttsrc_CS
 
                 // Cmd.atoi does no validation, so a non-digit argument yields a meaningless number
                 // rather than an error.
-                x = Cmd.atoi(args[0].ToCharArray()); 
+                cmd_device_number = Cmd.atoi(args[0].ToCharArray()); 
             }
 
             Console.WriteLine("***********************************************************");
@@ -80,7 +81,7 @@ namespace demo_ttsrc_CS
                 else
                     device_number = UInt16.Parse(input);
             }
-            else device_number = Convert.ToUInt16(x);
+            else device_number = Convert.ToUInt16(cmd_device_number);
 
             Console.WriteLine("");
             Console.WriteLine("");
