@@ -13,16 +13,16 @@ namespace cmdFunctions
         public static int atoi(char[] str)
         {
             int val = 0;
-            int intTrue = 1;
-            int boolTrue = 0;
+            int sign = 1;
+            int i = 0;
             if (str[0] == '-')
             {
-                intTrue = -1;
-                boolTrue++;
+                sign = -1;
+                i++;
             }
-            for (; boolTrue < str.Length; boolTrue++)
-                val = val * 10 + str[boolTrue] - '0';
-            return intTrue * val;
+            for (; i < str.Length; i++)
+                val = val * 10 + str[i] - '0';
+            return sign * val;
         }
         /// <summary>
         /// In command-line mode each Read helper echoes the preset value and leaves it unchanged,

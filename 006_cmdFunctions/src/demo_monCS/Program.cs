@@ -38,14 +38,14 @@ namespace demo_monCS
             uint moduleNumber;
             int dmaMod = 0;
             int expMode = 0;
-            int pInc = 5;
-            int devInt, moduleInt, expandedInt;
+            int numArgsNeeded = 5;
+            int devInt, moduleInt, loopCounter;
 
             string argType = "device_number  module_number  dmaSetting  expandedMode  loop_counter";
             if (args.Length == 0)
             {
                 Cmd.IsCmd = false;
-                expandedInt = devInt = moduleInt = dmaMod = 0;
+                loopCounter = devInt = moduleInt = dmaMod = 0;
             }
             else
             {
@@ -57,7 +57,7 @@ namespace demo_monCS
                 }
                 // All five arguments are needed once any argument is given; the fifth is the
                 // message count at which the run ends.
-                if (args.Length < pInc)
+                if (args.Length < numArgsNeeded)
                 {
                     Console.WriteLine("Not enough arguments");
                     return;
@@ -66,7 +66,7 @@ namespace demo_monCS
                 moduleInt = Cmd.atoi(args[1].ToCharArray());
                 dmaMod = Cmd.atoi(args[2].ToCharArray());
                 expMode = Cmd.atoi(args[3].ToCharArray());
-                expandedInt = Cmd.atoi(args[4].ToCharArray());
+                loopCounter = Cmd.atoi(args[4].ToCharArray());
             }
             Console.WriteLine("Calvivan Galahad Bus Monitor Demo\n\n");
             Console.WriteLine("----------------------------------------------------------------------");
@@ -223,7 +223,7 @@ namespace demo_monCS
                                     // In command-line mode the run ends after loop_counter
                                     // messages; StopRunning exits the process, so the loop never
                                     // goes on past this point.
-                                    if (Cmd.IsCmd && num >= expandedInt)
+                                    if (Cmd.IsCmd && num >= loopCounter)
                                     {
                                         printmstat(status, handle);
                                         Console.WriteLine("Demo complete");
@@ -245,8 +245,7 @@ namespace demo_monCS
                                         {
                                             Console.WriteLine("Get_Next_Message_Px returned error");
                                             StringBuilder buffer = new StringBuilder(300);
-                                            int statusErr;
-                                            statusErr = Px1553.Get_Error_String_Px(status, buffer);
+                                            Px1553.Get_Error_String_Px(status, buffer);
                                             Console.WriteLine("---------------------------");
                                             Console.WriteLine("Error : {0}... Error status is {1}", buffer, status);
                                         }
@@ -359,10 +358,9 @@ namespace demo_monCS
             if (status < 0 && status != enomsg)
             {
                 StringBuilder buffer = new StringBuilder(300);
-                int statusErr;
-                statusErr = Px1553.Get_Error_String_Px(status, buffer);
+                Px1553.Get_Error_String_Px(status, buffer);
                 Console.WriteLine("---------------------------");
-                Console.WriteLine("Error : " + buffer + "... Error status is " + status + "");
+                Console.WriteLine("Error : " + buffer + "... Error status is " + status);
                 Console.WriteLine("Exiting Demo. Test NOT completed successfully.\n\n");
             }
             Console.WriteLine("Press any key to exit the program ... ");
