@@ -189,15 +189,15 @@ namespace cmdFunctions
         /// <summary>
         /// Reads each date by position in this order: a one- or two-digit day ended by a space; a
         /// three-letter month; one skipped character; a one- or two-digit hour ended by ':'; two
-        /// minute characters; one skipped character; then nine characters taken as the year. A
+        /// minute characters; one skipped character; then nine characters taken as the seconds. A
         /// shorter string throws IndexOutOfRangeException. Returns 1 when date1 is newer and 0 when
         /// date2 is newer.
         /// </summary>
         public static int isBigger(ref string date1, ref string date2)
         {
             int month1, month2, day1, day2, hour1, hour2, minute1, minute2;
-            double year1, year2;
-            string mon1, mon2, dayS1, dayS2, yearS1, yearS2, clockS1, clockS2, minS1, minS2;
+            double second1, second2;
+            string mon1, mon2, dayS1, dayS2, secS1, secS2, clockS1, clockS2, minS1, minS2;
             int d = 0;
             int j = 0;
 
@@ -241,23 +241,23 @@ namespace cmdFunctions
 
             d++;
 
-            yearS1 = date1[d].ToString();      //year1
+            secS1 = date1[d].ToString();      //second1
             d++;
-            yearS1 += date1[d].ToString();
+            secS1 += date1[d].ToString();
             d++;
-            yearS1 += date1[d].ToString();
+            secS1 += date1[d].ToString();
             d++;
-            yearS1 += date1[d].ToString();
+            secS1 += date1[d].ToString();
             d++;
-            yearS1 += date1[d].ToString();
+            secS1 += date1[d].ToString();
             d++;
-            yearS1 += date1[d].ToString();
+            secS1 += date1[d].ToString();
             d++;
-            yearS1 += date1[d].ToString();
+            secS1 += date1[d].ToString();
             d++;
-            yearS1 += date1[d].ToString();
+            secS1 += date1[d].ToString();
             d++;
-            yearS1 += date1[d].ToString();
+            secS1 += date1[d].ToString();
             d++;
 
             dayS2 = date2[j].ToString();        //day2
@@ -294,30 +294,30 @@ namespace cmdFunctions
 
             j++;
 
-            yearS2 = date2[j].ToString();      //year2
+            secS2 = date2[j].ToString();      //second2
             j++;
-            yearS2 += date2[j].ToString();
+            secS2 += date2[j].ToString();
             j++;
-            yearS2 += date2[j].ToString();
+            secS2 += date2[j].ToString();
             j++;
-            yearS2 += date2[j].ToString();
+            secS2 += date2[j].ToString();
             j++;
-            yearS2 += date2[j].ToString();
+            secS2 += date2[j].ToString();
             j++;
-            yearS2 += date2[j].ToString();
+            secS2 += date2[j].ToString();
             j++;
-            yearS2 += date2[j].ToString();
+            secS2 += date2[j].ToString();
             j++;
-            yearS2 += date2[j].ToString();
+            secS2 += date2[j].ToString();
             j++;
-            yearS2 += date2[j].ToString();
+            secS2 += date2[j].ToString();
             j++;
 
             //CHECK MONTH
             month1 = monTOInt((mon1.ToCharArray()));
             month2 = monTOInt((mon2.ToCharArray()));
 
-            // Fields are checked in the order month, day, hour, minute, year. The first field that
+            // Fields are checked in the order month, day, hour, minute, seconds. The first field that
             // differs decides: 0 where date1 is smaller, 1 where it is larger. Equal dates give 1.
             if (month1 < month2)
             {
@@ -364,10 +364,10 @@ namespace cmdFunctions
                 return 1;   //Date 1 is Newer
             }
 
-            year1 = atoi((yearS1.ToCharArray()));
-            year2 = atoi((yearS2.ToCharArray()));
+            second1 = atoi((secS1.ToCharArray()));
+            second2 = atoi((secS2.ToCharArray()));
 
-            if (year1 < year2)
+            if (second1 < second2)
             {
                 return 0;   //Date 2 is Newer
             }

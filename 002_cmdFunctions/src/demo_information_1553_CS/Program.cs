@@ -102,7 +102,7 @@ namespace demo_information_1553_CS
 
             // Holds one raw module type per position, filled by the module scan and read again in
             // the status pass.
-            UInt16[] BoardType = new UInt16[8];
+            UInt16[] ModuleType = new UInt16[8];
             UInt16 device;
             string full_filename;
 
@@ -122,7 +122,6 @@ namespace demo_information_1553_CS
             // StreamWriter creates the file or overwrites one of the same name, so two runs within
             // the same minute leave only the later report.
             System.IO.StreamWriter file = new System.IO.StreamWriter(full_filename);
-            byte[] revision = new byte[50];
 
             
             // With no arguments the device number is asked for at the prompt. Otherwise the first
@@ -245,7 +244,7 @@ namespace demo_information_1553_CS
                         // The raw type is kept per position for the status pass below. A position
                         // whose query fails keeps 0, which never matches the Px type, so that pass
                         // skips it.
-                        BoardType[i] = wtempMod[0];
+                        ModuleType[i] = wtempMod[0];
                         // put the type in the requested window through
                         // a test of the bits - mask the unused upper bits
                         if ((wtempMod[0] & EXC4000_MODTYPE_NONE) == EXC4000_MODTYPE_SERIAL)	//M4KSerial
@@ -366,7 +365,7 @@ namespace demo_information_1553_CS
                 {
                     // Only positions whose masked type is Px are initialised and reported. All
                     // other positions are left out of this section.
-                    if ((BoardType[i] & EXC4000_MODTYPE_NONE) == EXC4000_MODTYPE_PX)
+                    if ((ModuleType[i] & EXC4000_MODTYPE_NONE) == EXC4000_MODTYPE_PX)
                     {
                         file.WriteLine("Module " + i.ToString() + " is a M4K1553Px module");
                         // On failure Init_Module_Px returns a negative code, which
@@ -376,8 +375,7 @@ namespace demo_information_1553_CS
                         if (ret < 0)
                         {
                             StringBuilder strBuilder = new StringBuilder(300);
-                            int rettest;
-                            rettest = Px1553.Get_Error_String_Px(ret, strBuilder);
+                            Px1553.Get_Error_String_Px(ret, strBuilder);
                             file.WriteLine("Init_Module_Px Failure : " + strBuilder);
 
                         }
@@ -389,7 +387,7 @@ namespace demo_information_1553_CS
                         module = ret;
 
                         buffer = new byte[1];
-                        ret = Px1553.Exc_Peek_BYTE_Px(module, (UInt16)0x70FC, buffer);
+                        ret = Px1553.Exc_Peek_BYTE_Px(module, 0x70FC, buffer);
                         // Only the value 8 in this byte is reported as an M8K module. Every other
                         // value is reported as M4K.
                         if (buffer[0] == 8) /* 1PJ1 card in board type field */
@@ -397,26 +395,26 @@ namespace demo_information_1553_CS
                         else
                             file.WriteLine("--- Module " + i.ToString() + " is an M4K1553Px module ...");
 
-                        file.WriteLine("Board Id = 0x" + Px1553.Get_Id_Px((Int32)module).ToString("X"));
+                        file.WriteLine("Board Id = 0x" + Px1553.Get_Id_Px(module).ToString("X"));
 
-                        ret = Px1553.Get_Rev_Level_Px((Int32)module);
+                        ret = Px1553.Get_Rev_Level_Px(module);
                         // The revision is split into the part above the low hex digit and the low
                         // hex digit, and both are printed in hex. For example, 0x23 prints as 2.3
                         // and 0x123 as 12.3.
-                        Int32 pk = ret / BOARD_HALTED;                       //16 - 0x0010 BOARD_HALTED
-                        Int32 pj = ret % BOARD_HALTED;                       //16 - 0x0010 BOARD_HALTED
+                        Int32 pk = ret / 16;
+                        Int32 pj = ret % 16;
                         file.WriteLine("Firmware revision level is : " + pk.ToString("X") + "." + pj.ToString("X"));
 
                         ushort[] wstatus = new ushort[1];  //Int16 width - 16bits
                         // The hardware revision word at 0x700E is split the same way, so 0x15
                         // prints as 1.5.
-                        ret = Px1553.Exc_Peek_WORD_Px(module, (UInt16)0x700E, wstatus);
-                        pk = wstatus[0] / BOARD_HALTED;  //16 - 0x0010 BOARD_HALTED
-                        pj = wstatus[0] % BOARD_HALTED;  //16 - 0x0010 BOARD_HALTED
+                        ret = Px1553.Exc_Peek_WORD_Px(module, 0x700E, wstatus);
+                        pk = wstatus[0] / 16;
+                        pj = wstatus[0] % 16;
                         file.WriteLine("Hardware revision level is : " + pk.ToString("X") + "." + pj.ToString("X"));
 
                         UInt16[] wCard_Type = new UInt16[1];
-                        ret = Px1553.Get_Card_Type_Px((Int32)module, wCard_Type);
+                        ret = Px1553.Get_Card_Type_Px(module, wCard_Type);
                         // Card type codes are compared exactly, with no masking.
                         if (wCard_Type[0] == MOD_1760)
                             tempString = "Px-1760, Multi-Function";
@@ -436,7 +434,7 @@ namespace demo_information_1553_CS
                         tempString = "Module status is: ";
                         // The status is a bit mask, and each set bit adds its label. Only the
                         // ready bit also has a label for when it is clear.
-                        ret = Px1553.Get_Board_Status_Px((Int32)module);
+                        ret = Px1553.Get_Board_Status_Px(module);
 
                         if ((ret & SELF_TEST_OK) != 0)
                             tempString = tempString + "SELF TEST OK  ";
