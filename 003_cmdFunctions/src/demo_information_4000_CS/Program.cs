@@ -79,7 +79,7 @@ namespace demo_information_4000_CS
         {
             int ret;
             int i;
-		    ushort Device_Number= 1;
+		    ushort cmdParamNum= 1;
 
             ushort[] uiModType = new ushort[8];
             ushort uiDevNum;
@@ -101,7 +101,6 @@ namespace demo_information_4000_CS
 
 
             //cmd file variables
-            byte[] xch = new byte[50];
             int cmd_device_number;
 
             // With no arguments the device number is asked for on the console. Otherwise the first
@@ -121,8 +120,7 @@ namespace demo_information_4000_CS
                     return;
                 }
 
-               // Device_Number holds the count of required arguments, 1.
-               if (args.Length < Device_Number)
+               if (args.Length < cmdParamNum)
                 {
                     Console.WriteLine("Not enough arguments");
                     return;
@@ -163,7 +161,7 @@ namespace demo_information_4000_CS
                
             }
             else
-                uiDevNum = (ushort)Convert.ToUInt16(cmd_device_number);
+                uiDevNum = Convert.ToUInt16(cmd_device_number);
             
             Sw.WriteLine("Calvivan 4000 Board Type Information");
             Sw.WriteLine("");
