@@ -235,15 +235,15 @@ namespace DemoBCgeneralCS
 
                     // create the 1553 Message
                     short[] msgId = new short[1];
-                    // The second argument is the message type: RT2BC (0) when the RT transmits,
-                    // BC2RT (1) when the RT receives, matching the constants above.
+                    // The second argument is the message type: BC2RT when the RT receives, RT2BC
+                    // when it transmits.
                     if (DIR == 0)
                     {
-                        retval = Px1553.Create_1553_Message_Px(handle, (UInt16)1, data, msgId);
+                        retval = Px1553.Create_1553_Message_Px(handle, BC2RT, data, msgId);
                     }
                     else
                     {
-                        retval = Px1553.Create_1553_Message_Px(handle, (UInt16)0, data, msgId);
+                        retval = Px1553.Create_1553_Message_Px(handle, RT2BC, data, msgId);
                     }
                     // msgId is a one-element array so the library can hand back the new message id
                     // through it.
@@ -324,12 +324,10 @@ namespace DemoBCgeneralCS
                             // board's message count until it reaches NUM_TIMES and then leaves the
                             // outer loop; with NUM_TIMES of 0 the first poll already ends it.
                             uint[] count = new uint[1];
-                            uint num = 0;
                             while (true)
                             {
                                 Px1553.Get_Message_Count_Px(handle, count);
-                                num = count[0];
-                                if (num >= NUM_TIMES)
+                                if (count[0] >= NUM_TIMES)
                                 {
                                     flag = false;
                                     break;
@@ -358,9 +356,9 @@ namespace DemoBCgeneralCS
                 // Get_Error_String_Px fills this buffer, so the capacity bounds the message it can
                 // return.
                 StringBuilder errStr = new StringBuilder(300);
-                int ret = Px1553.Get_Error_String_Px(status, errStr);
+                Px1553.Get_Error_String_Px(status, errStr);
                 Console.WriteLine("---------------------------");
-                Console.WriteLine("Error : " + errStr + "... Error status is " + status.ToString(""));
+                Console.WriteLine("Error : " + errStr + "... Error status is " + status.ToString());
                 Console.WriteLine("Exiting Demo. Test NOT completed successfully.\n\n");
             }
 

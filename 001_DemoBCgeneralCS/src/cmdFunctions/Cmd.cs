@@ -187,8 +187,8 @@ namespace cmdFunctions
         /// </summary>
         public static int isBigger(ref string date1, ref string date2)
         {
-            int d1, d2;
-            int yr1, yr2;
+            int month1, month2;
+            int day1, day2;
             int hr1, hr2;
             int min1, min2;
             double sec1, sec2;
@@ -304,20 +304,20 @@ namespace cmdFunctions
             s2 += date2[idx2].ToString();
             ++idx2;
 
-            d1 = monTOInt(mon1.ToCharArray());
-            d2 = monTOInt(mon2.ToCharArray());
+            month1 = monTOInt(mon1.ToCharArray());
+            month2 = monTOInt(mon2.ToCharArray());
             // Fields are compared from most to least significant: month, day, hour, minute, then
             // seconds.
-            if (d1 < d2)                    // the one with the greatest month wins
+            if (month1 < month2)                    // the one with the greatest month wins
                 return 0;
-            if (d1 > d2)
+            if (month1 > month2)
                 return 1;
 
-            yr1 = atoi(dy1.ToCharArray());    // else the day of month
-            yr2 = atoi(dy2.ToCharArray());
-            if (yr1 < yr2)
+            day1 = atoi(dy1.ToCharArray());    // else the day of month
+            day2 = atoi(dy2.ToCharArray());
+            if (day1 < day2)
                 return 0;
-            if (yr1 > yr2)
+            if (day1 > day2)
                 return 1;
 
             hr1 = atoi(h1.ToCharArray());      // then the hour
