@@ -63,7 +63,7 @@ namespace demo_rt_general
             int devNum, modNum, rt_num, sub_adrs, dir_num, block_num;
             StringBuilder error_string = new StringBuilder(300);
 
-            string mem_usage = "device_number  module_number  RT_number  sub_adress_number  direction  Block_Number";
+            string parameters = "device_number  module_number  RT_number  sub_adress_number  direction  Block_Number";
 
            if (args.Length == 0)
             {
@@ -75,7 +75,7 @@ namespace demo_rt_general
                 Cmd.IsCmd = true;
                 if( args[0].Equals("/?") || args[0].Equals("?") )
                 {
-                    System.Console.WriteLine("Demo_Filter_CS" + mem_usage);
+                    System.Console.WriteLine("Demo_Filter_CS" + parameters);
                     return;
                 }
                 else if (args.Length < argslen)
@@ -236,7 +236,7 @@ namespace demo_rt_general
             i1553Status = Px1553.Set_RT_Active_Px(handle, rt, 0);
             if (i1553Status < 0)
             {
-                int error = Px1553.Get_Error_String_Px(i1553Status, error_string);
+                Px1553.Get_Error_String_Px(i1553Status, error_string);
                 Console.WriteLine("Set_RT_Active: " + rt.ToString() + " returned error: " + error_string);
             }
             Console.WriteLine("");
@@ -247,7 +247,7 @@ namespace demo_rt_general
             i1553Status = Px1553.Set_Expanded_Block_Mode_Px(handle, ENABLE);
             if (i1553Status < 0)
             {
-                int error = Px1553.Get_Error_String_Px(i1553Status, error_string);
+                Px1553.Get_Error_String_Px(i1553Status, error_string);
                 Console.WriteLine("Set_Expanded_Block_Mode_Px(ENABLE) returned error:" + error_string);
                 Console.Write("\nEnter the block number to use for the RTid data (0-255): ");
             }
@@ -264,7 +264,7 @@ namespace demo_rt_general
             i1553Status = Px1553.Assign_RT_Data_Px(handle, n, block_num);
             if (i1553Status < 0)
             {
-                int error = Px1553.Get_Error_String_Px(i1553Status,error_string);
+                Px1553.Get_Error_String_Px(i1553Status,error_string);
                 Console.WriteLine("Assign_RT_Data: " + cmdptr[0].ToString() + " returned error: " + error_string);
             }
 
@@ -277,7 +277,7 @@ namespace demo_rt_general
                 i1553Status = Px1553.Load_Datablk_Px(handle, block_num, msgdata);
                 if (i1553Status < 0)
                 {
-                    int error = Px1553.Get_Error_String_Px(i1553Status, error_string);
+                    Px1553.Get_Error_String_Px(i1553Status, error_string);
                     Console.WriteLine("Load_Datablk msgdata : " + msgdata[0].ToString("X") + " BlockNum : " + block_num.ToString() + "Error : " + error_string);
                 }
             }
@@ -289,7 +289,7 @@ namespace demo_rt_general
             i1553Status = Px1553.Run_RT_Px(handle);
             if (i1553Status < 0)
             {
-                int error = Px1553.Get_Error_String_Px(i1553Status, error_string);
+                Px1553.Get_Error_String_Px(i1553Status, error_string);
                 Console.WriteLine("Run_RT returned error : " + error_string);
             }
 
@@ -355,7 +355,7 @@ namespace demo_rt_general
                         i1553Status = Px1553.Read_RTid_Px(handle, n, msgdata2);
                         if (i1553Status < 0)
                         {
-                           int error = Px1553.Get_Error_String_Px(i1553Status, error_string);
+                            Px1553.Get_Error_String_Px(i1553Status, error_string);
                             Console.WriteLine("Read_RTid_Px returned error : " + error_string);
                         }
                         else
@@ -369,11 +369,11 @@ namespace demo_rt_general
                                 Console.WriteLine(", Ttag: 0x" + cmdentry.timetaghi.ToString("X4") + cmdentry.timetaglo.ToString("X4"));
                             else
                             {
-                                new_ttag = (ulong)cmdentry.timetaghi;
+                                new_ttag = cmdentry.timetaghi;
                                 // Joins the two 16-bit halves into one value, e.g. hi 0x0001 and
                                 // lo 0x0002 give 0x00010002, so later messages compare as larger
                                 // unless the count wraps.
-                                new_ttag = (new_ttag << 0x10) | (ulong)cmdentry.timetaglo;
+                                new_ttag = (new_ttag << 0x10) | cmdentry.timetaglo;
                                 if (new_ttag > old_ttag)
                                     Console.Write(", TTag increased");
                                 else
@@ -406,9 +406,9 @@ namespace demo_rt_general
             if (status < 0 && status != enomsg)
             {
                 StringBuilder error_string = new StringBuilder (300);
-                int error = Px1553.Get_Error_String_Px(status, error_string);
+                Px1553.Get_Error_String_Px(status, error_string);
                 Console.WriteLine("---------------------------");
-                Console.WriteLine("Error : " + error_string + "... Error status is " + status.ToString(""));
+                Console.WriteLine("Error : " + error_string + "... Error status is " + status.ToString());
                 Console.WriteLine("Exiting Demo. Test NOT completed successfully.\n\n");
             }
 
@@ -611,17 +611,17 @@ public static class Cmd
         ************************************************************/
         public static int monTOInt(char[] mon)
         {
-            switch ((int)mon[0])
+            switch (mon[0])
             {
                 case 'j':
                 case 'J':
                     // For J months the third letter splits "n" (JAN, JUN) from "l" (JUL); the
                     // second letter then separates JAN from JUN.
-                    switch ((int)mon[2])
+                    switch (mon[2])
                     {
                         case 'n':
                         case 'N':
-                            switch ((int)mon[1])
+                            switch (mon[1])
                             {
                                 case 'A':
                                 case 'a':
@@ -643,7 +643,7 @@ public static class Cmd
                     return 2;
                 case 'M':
                 case 'm':
-                    switch ((int)mon[2])
+                    switch (mon[2])
                     {
                         case 'R':
                         case 'r':
@@ -657,7 +657,7 @@ public static class Cmd
                     break;
                 case 'A':
                 case 'a':
-                    switch ((int)mon[1])
+                    switch (mon[1])
                     {
                         case 'P':
                         case 'p':
