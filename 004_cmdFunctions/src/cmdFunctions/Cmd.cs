@@ -271,7 +271,7 @@ namespace cmdFunctions
 
 
 			//this is where we compare
-			int nMon1, nMon2, nYear1, nYear2, nMin1, nMin2, nHour1, nHour2;
+			int nMon1, nMon2, nDay1, nDay2, nMin1, nMin2, nHour1, nHour2;
 			double nSeconds1, nSeconds2;
 			
 			
@@ -283,9 +283,9 @@ namespace cmdFunctions
 			if (nMon1 > nMon2)
 				return 1;
 			
-			if ((nYear1 = atoi(sDay1.ToCharArray())) < (nYear2 = atoi(sDay2.ToCharArray())))
+			if ((nDay1 = atoi(sDay1.ToCharArray())) < (nDay2 = atoi(sDay2.ToCharArray())))
 				return 0;
-			if (nYear1 > nYear2)
+			if (nDay1 > nDay2)
 				return 1;
 			
 			if ((nHour1 = atoi(sHour.ToCharArray())) < (nHour2 = atoi(sHour2.ToCharArray())))

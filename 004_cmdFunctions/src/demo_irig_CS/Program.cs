@@ -26,10 +26,7 @@ namespace demo_irig_CS
 	static void Main(string[] args)
 	{
 		int   cmd_line, devid, ret;
-		int	i, errlen;
 		const int  arg = 1;	// expect 1 argument on command line
-		ushort[] irigs = new ushort[8];
-		ushort irigflag;
 		System.Text.StringBuilder errstring = new System.Text.StringBuilder(ERRLEN);// use for ErrorString
 		int[]  pIrigtime    = new int[1];
 		int[] isirigtimeavl = new int[1];
@@ -100,7 +97,7 @@ namespace demo_irig_CS
 		ret = Exc4000ST.Init_Timers_4000((ushort)devid, pIrigtime);		
 		if (ret < 0) 
 		{
-			errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
+			Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 			Console.WriteLine("Init_Timers returned " + errstring);
 			// end dialog 
 			Console.WriteLine("Press any key to exit the program ...");
@@ -122,7 +119,7 @@ namespace demo_irig_CS
 				
 				if (ret < 0) 
 				{
-					errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
+					Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 					Console.WriteLine("IsIrigTimeavail returned " + errstring);
 					ret = Exc4000ST.Release_Timers_4000(pIrigtime[0]);
 					Console.WriteLine("Press any key to exit the program ...");
@@ -143,7 +140,7 @@ namespace demo_irig_CS
 			ret = Exc4000ST.GetIrigSeconds_4000(pIrigtime[0], sbstime);	 /* retrieve Secs of day */
 			if (ret < 0) 
 			{
-				errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
+				Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 				Console.WriteLine("GetIrigSeconds returned " + errstring);
 				ret = Exc4000ST.Release_Timers_4000(pIrigtime[0]);
 				Console.WriteLine("Press any key to exit the program ...");
@@ -167,7 +164,7 @@ namespace demo_irig_CS
 
 				if (ret < 0) 
 				{
-					errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
+					Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 					Console.WriteLine("GetIrigTime returned " + errstring);
 					// end dialog 
 					ret = Exc4000ST.Release_Timers_4000(pIrigtime[0]);
@@ -188,11 +185,10 @@ namespace demo_irig_CS
 					Console.WriteLine("First look at the running timetag in Showhex, on any or all modules on the 4000 card.");
 					Console.WriteLine("Then press any key, and make sure timetag/s are reset.");
 					Cmd.ReadKey();
-					irigflag = IRIG_TIME_AND_RESET;
 					
 					// IRIG_TIME_AND_RESET asks the board to reset the module timetags on the next
 					// time signal. The poll below waits for that signal to arrive.
-					ret = Exc4000ST.SetIrig_4000(pIrigtime[0], irigflag);
+					ret = Exc4000ST.SetIrig_4000(pIrigtime[0], IRIG_TIME_AND_RESET);
 
 					do 
 					{
@@ -200,7 +196,7 @@ namespace demo_irig_CS
 						
 						if (ret < 0) 
 						{
-							errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
+							Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 							Console.WriteLine("IsIrigTimeavail returned " + errstring);
 							ret = Exc4000ST.Release_Timers_4000(pIrigtime[0]);
 							Console.WriteLine("Press any key to exit the program ...");
@@ -224,7 +220,7 @@ namespace demo_irig_CS
 					ret = Exc4000ST.GetIrigSeconds_4000(pIrigtime[0], sbstime);	 /* retrieve Secs of day */
 					if (ret < 0) 
 					{
-						errlen = Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
+						Exc4000ST.Get_Error_String_4000(ret, ERRLEN, errstring);
 						Console.WriteLine("GetIrigSeconds returned " + errstring);
 						ret = Exc4000ST.Release_Timers_4000(pIrigtime[0]);
 						Cmd.ReadKey();
