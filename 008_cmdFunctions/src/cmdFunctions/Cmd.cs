@@ -227,7 +227,6 @@ namespace cmdFunctions
             if (date2 == null)
                 return 1;
 
-            int month1;
             String date = date1[i1].ToString();
             i1++;
             if (date1[i1] != ' ')

@@ -24,17 +24,16 @@ namespace demo_timer_CS
 		static void Main(string[] args)
 		{
 			int retval;
-			int status;
 			System.Text.StringBuilder err_string = new System.Text.StringBuilder(ERRLEN);	// for reporting error
 			UInt16[] device_number = new UInt16[1];
-			UInt16[] unitsCode = new ushort[8];
+			UInt16[] timerSeconds = new ushort[8];
 			UInt32[] duration_MicroSec = new UInt32[1];
 			Int32[] phTimer = new Int32[1];						// Timer handle
 			Int32[] value = new Int32[1];
 			int[] offset = new Int32[1];
 			UInt32[] interruptCount = new UInt32[1];
 			UInt32[] timeLeft = new UInt32[1];
-			string applicationName = "device_number";
+			string parameters = "device_number";
 
 			DateTime currentSystemDate = System.DateTime.Now;
 			string format = "MMM ddd d HH-mm yyyy";
@@ -52,7 +51,7 @@ namespace demo_timer_CS
 				Cmd.IsCmd = true;
 				if (args[0].Equals("/?") || args[0].Equals("?"))
 				{
-					System.Console.WriteLine("Demo_bc_General_CS" + applicationName);
+					System.Console.WriteLine("Demo_bc_General_CS" + parameters);
 					return;
 				}
 				// nArgs is 1 and this branch runs only when args is non-empty, so this check never
@@ -94,7 +93,7 @@ namespace demo_timer_CS
 			retval = Exc4000ST.Init_Timers_4000(device_number[0], phTimer);
 			if (retval < 0)
 			{
-				status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+				Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
 				Console.WriteLine("Init_Timers returned {0}", err_string);
 
 				Console.WriteLine("Press any key to exit the program ...");
@@ -105,13 +104,12 @@ namespace demo_timer_CS
 
 				Console.Write("Enter the number of SECONDS you want the timer to time: ");
 				// Parse throws on empty or non-numeric input and on values outside 0 to 65535.
-				unitsCode[0] = UInt16.Parse(Console.ReadLine());
-				// Seconds become microseconds for StartTimer_4000; the UInt32 product fits, since
-				// 65535 * 1000000 is about 6.55e10... no, that exceeds UInt32, so values above
-				// 4294 seconds wrap in unchecked arithmetic.
-				duration_MicroSec[0] = ((UInt32)unitsCode[0]) * 1000000;
+				timerSeconds[0] = UInt16.Parse(Console.ReadLine());
+				// Seconds become microseconds for StartTimer_4000; above 4294 seconds the UInt32
+				// product wraps in unchecked arithmetic.
+				duration_MicroSec[0] = ((UInt32)timerSeconds[0]) * 1000000;
 				Console.WriteLine("");
-				Console.WriteLine("Setting the timer to " + unitsCode[0].ToString() + " seconds. Look at clock for start and end time.");
+				Console.WriteLine("Setting the timer to " + timerSeconds[0].ToString() + " seconds. Look at clock for start and end time.");
 				Console.WriteLine("Press any key to begin.");
 				Cmd.ReadKey();
 
@@ -123,7 +121,7 @@ namespace demo_timer_CS
 					TIMER_NO_INTERRUPT, TIMER_NO_GLOBRESET, offset);
 				if (retval < 0)
 				{
-					status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+					Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
 					Console.WriteLine("StartTimer returned {0}", err_string);
 					retval = Exc4000ST.Release_Timers_4000(phTimer[0]);
 					Console.WriteLine("Press any key to exit program");
@@ -137,7 +135,7 @@ namespace demo_timer_CS
 					// treated as an error code.
 					if (value[0] < 0)
 					{
-						status = Exc4000ST.Get_Error_String_4000(value[0], ERRLEN, err_string);
+						Exc4000ST.Get_Error_String_4000(value[0], ERRLEN, err_string);
 						Console.WriteLine("StartTimer returned {0}", err_string);
 						retval = Exc4000ST.Release_Timers_4000(phTimer[0]);
 						Console.WriteLine("Press any key to exit program");
@@ -172,7 +170,7 @@ namespace demo_timer_CS
 								if (value[0] != 0)
 								{
 									retval = Exc4000ST.Release_Timers_4000(phTimer[0]);
-									status = Exc4000ST.Get_Error_String_4000(value[0], ERRLEN, err_string);
+									Exc4000ST.Get_Error_String_4000(value[0], ERRLEN, err_string);
 									Console.WriteLine("... IsTimerRunning incorrectly returned: {0} -- There's a problem here", err_string);
 									Console.WriteLine("Press any key to exit program");
 									Cmd.ReadKey();
@@ -202,7 +200,7 @@ namespace demo_timer_CS
 								retval = Exc4000ST.InitializeInterrupt_P4000(phTimer[0]);
 								if (retval < 0)
 								{
-									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+									Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
 									Console.WriteLine("Error in initialize interrupt: {0}", err_string);
 								}
 								else
@@ -216,7 +214,7 @@ namespace demo_timer_CS
 								retval = Exc4000ST.Wait_for_Interrupt_P4000(phTimer[0], INFINITE);
 								if (retval < 0)
 								{
-									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+									Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
 									Console.WriteLine("Error in WaitForInterrupt: {0}", err_string);
 								}
 								else
@@ -229,7 +227,7 @@ namespace demo_timer_CS
 								retval = Exc4000ST.Wait_for_Interrupt_P4000(phTimer[0], INFINITE);
 								if (retval < 0)
 								{
-									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+									Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
 									Console.WriteLine("Error in WaitForInterrupt: {0}", err_string);
 								}
 								Console.WriteLine("Received timer interrupt");
@@ -240,7 +238,7 @@ namespace demo_timer_CS
 								retval = Exc4000ST.Get_Interrupt_Count_P4000(phTimer[0], interruptCount);
 								if (retval < 0)
 								{
-									status = Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
+									Exc4000ST.Get_Error_String_4000(retval, ERRLEN, err_string);
 									Console.WriteLine("Error in GetInterruptCount: {0}", err_string);
 								}
 								Console.WriteLine("Interrupt count: " + interruptCount[0].ToString());
