@@ -396,7 +396,7 @@ namespace cmdFunctions
             {
                 value += ((BCDvalue) & 0xF) * multiplier;
                 BCDvalue >>= (int)SIZE_OF_DIGIT;
-                multiplier = (UInt32)(multiplier * 10);
+                multiplier = multiplier * 10;
             }
 
             return (Int32)value;

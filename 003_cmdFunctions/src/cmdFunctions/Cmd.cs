@@ -262,7 +262,7 @@ namespace cmdFunctions
             {
                 val += (BCDvalue & 0x0F) * factor;
                 BCDvalue >>= (int)SIZE_OF_DIGIT;
-                factor *= (int)10;
+                factor *= 10;
             }
 
             return (int)val;

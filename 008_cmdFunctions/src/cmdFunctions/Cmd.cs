@@ -395,12 +395,12 @@ namespace cmdFunctions
         public static int BCDtoBinary(UInt32 BCDvalue)
         {
             UInt32 result = 0;
-            UInt32 base_to_power = (UInt32)1;
+            UInt32 base_to_power = 1;
             for (int i = 0; i < BCD_DIGITS_IN_INT; i++)
             {
-                result += (BCDvalue & ((UInt32)0xF)) * base_to_power;
+                result += (BCDvalue & 0xF) * base_to_power;
                 BCDvalue >>= (int)SIZE_OF_DIGIT;
-                base_to_power *= (UInt32)10;
+                base_to_power *= 10;
             }
             return (int)result;
         }
